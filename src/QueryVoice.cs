@@ -79,7 +79,7 @@ namespace SptmApp
             string sptm = this.materialSingleLineTextField1.Text.Trim();
             // A code reaches the service only if it is exactly 13 characters after trimming and
             // passes this test. Spaces around it are ignored.
-            if (sptm.Length != 13 || cfunc.IsNumeric(sptm))
+            if (sptm.Length != 13 || !cfunc.IsNumeric(sptm))
             {
                 MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
                 return;
