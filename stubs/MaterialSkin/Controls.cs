@@ -8,7 +8,7 @@ namespace MaterialSkin.Controls
     public class MaterialForm : Form
     {
         // The header bar; the form's own controls start below it.
-        public const int HeaderHeight = 57;
+        private const int HeaderHeight = 57;
 
         public MaterialForm()
         {

@@ -30,14 +30,12 @@ namespace MaterialSkin
 
     public class ColorScheme
     {
-        public readonly Color PrimaryColor, DarkPrimaryColor, LightPrimaryColor, AccentColor, TextColor;
+        // The header bar's colour and its text's.
+        public readonly Color PrimaryColor, TextColor;
 
         public ColorScheme(Primary primary, Primary darkPrimary, Primary lightPrimary, Accent accent, TextShade textShade)
         {
             PrimaryColor = Color.FromArgb(255, Color.FromArgb((int)primary));
-            DarkPrimaryColor = Color.FromArgb(255, Color.FromArgb((int)darkPrimary));
-            LightPrimaryColor = Color.FromArgb(255, Color.FromArgb((int)lightPrimary));
-            AccentColor = Color.FromArgb(255, Color.FromArgb((int)accent));
             TextColor = Color.FromArgb(255, Color.FromArgb((int)textShade));
         }
     }
@@ -67,12 +65,6 @@ namespace MaterialSkin
             set { colorScheme = value; UpdateForms(); }
         }
 
-        // Grey 50, the light theme's background.
-        public Color BackgroundColor
-        {
-            get { return Color.FromArgb(0xFA, 0xFA, 0xFA); }
-        }
-
         public void AddFormToManage(MaterialForm form)
         {
             forms.Add(form);
@@ -84,7 +76,8 @@ namespace MaterialSkin
         {
             foreach (MaterialForm form in forms)
             {
-                form.BackColor = BackgroundColor;
+                // Grey 50, the light theme's background.
+                form.BackColor = Color.FromArgb(0xFA, 0xFA, 0xFA);
                 form.Invalidate();
             }
         }
