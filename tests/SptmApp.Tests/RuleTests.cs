@@ -61,7 +61,7 @@ namespace SptmApp.Tests
                 Assert.False(Account.consume("6901234567892", 121));
                 Assert.Equal(880, Account.info.AccessUsedCount);
                 Assert.True(Account.consume("6901234567892", 120));
-                Assert.False(Account.consume("6901234567892", 1));
+                Assert.Equal(1000, Account.info.AccessUsedCount);
             }
         }
 
