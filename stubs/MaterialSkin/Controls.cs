@@ -21,11 +21,12 @@ namespace MaterialSkin.Controls
             ColorScheme scheme = MaterialSkinManager.Instance.ColorScheme;
             Rectangle header = new Rectangle(0, 0, ClientSize.Width, HeaderHeight);
             using (SolidBrush brush = new SolidBrush(scheme.PrimaryColor))
+            using (Font font = new Font(Font.FontFamily, 12f))
             {
                 e.Graphics.FillRectangle(brush, header);
+                header.X = 14;
+                TextRenderer.DrawText(e.Graphics, Text, font, header, scheme.TextColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
-            header.X = 14;
-            TextRenderer.DrawText(e.Graphics, Text, new Font(Font.FontFamily, 12f), header, scheme.TextColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         protected override void OnTextChanged(System.EventArgs e)

@@ -51,10 +51,12 @@ namespace SptmApp.bCloud.comm
         // Six digits spread over the 42 modules of one half.
         private void DrawDigits(Graphics g, Font font, string digits, int x, float y)
         {
-            StringFormat centre = new StringFormat { Alignment = StringAlignment.Center };
-            for (int i = 0; i < digits.Length; i++)
+            using (StringFormat centre = new StringFormat { Alignment = StringAlignment.Center })
             {
-                g.DrawString(digits.Substring(i, 1), font, Brushes.Black, x + (i * 7 + 3.5f) * Magnify, y, centre);
+                for (int i = 0; i < digits.Length; i++)
+                {
+                    g.DrawString(digits.Substring(i, 1), font, Brushes.Black, x + (i * 7 + 3.5f) * Magnify, y, centre);
+                }
             }
         }
 
