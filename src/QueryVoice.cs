@@ -54,7 +54,7 @@ namespace SptmApp
         /// </summary>
         private void tips()
         {
-            ToolTip tt = new ToolTip
+            ToolTip tt = this.tips_tt ??= new ToolTip
             {
                 AutoPopDelay = 5000,
                 InitialDelay = 1000,
@@ -225,7 +225,7 @@ namespace SptmApp
 
         private void pictureBox5_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
+            ToolTip tt = this.TT;
             if (Account.info.Points < 1000)
             {
                 tt.SetToolTip(this.pictureBox5, "青铜会员，当前积分：" + Account.info.Points.ToString());
@@ -246,7 +246,7 @@ namespace SptmApp
 
         private void pictureBox7_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
+            ToolTip tt = this.TT;
             if (Account.info.AccessTotalCount - Account.info.AccessUsedCount > 100)
             {
                 tt.SetToolTip(this.pictureBox7, "当前码币余量充足，您可放心使用");
@@ -257,13 +257,13 @@ namespace SptmApp
 
         private void pictureBox6_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
+            ToolTip tt = this.TT;
             tt.SetToolTip(this.pictureBox6, "会员充值：1元RMB=100个码币");
         }
 
         private void pictureBox8_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
+            ToolTip tt = this.TT;
             tt.SetToolTip(this.pictureBox8, "退出本软件");
         }
 
@@ -312,11 +312,16 @@ namespace SptmApp
                         }
                         try
                         {
-                            Bitmap img = new Bitmap(pb.Image);
+                            using (Bitmap img = new Bitmap(pb.Image))
+                            {
+                                img.Save(path, imgformat);
+                            }
                             MessageBox.Show("保存路径：" + path, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            pb.Image.Save(path, imgformat);
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("图片保存失败：" + ex.Message, "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     }
                 }
             }
@@ -917,6 +922,7 @@ namespace SptmApp
         private System.Windows.Forms.Timer query_timer1;
 
         private ToolTip TT = new ToolTip();
+        private ToolTip tips_tt;
 
         private MaterialFlatButton materialFlatButton4;
 

@@ -53,6 +53,8 @@ namespace SptmApp.Tests
                 Assert.Equal("尊敬的张三会员您好！", Text(form, "materialLabel1"));
                 Assert.Equal("120码币", Text(form, "materialLabel3"));
                 Assert.NotNull(Field<PictureBox>(form, "pictureBox5").Image);
+                Click(form, "pictureBox5_MouseHover");
+                Assert.Equal("白银会员，当前积分：3200", Field<ToolTip>(form, "TT").GetToolTip(Field<PictureBox>(form, "pictureBox5")));
             }
         }
 
