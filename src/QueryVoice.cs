@@ -87,11 +87,11 @@ namespace SptmApp
             // EAN13_CRC_TEST returns the code with its check digit recomputed. If that differs,
             // the corrected code replaces the input and the query stops. No credit is spent, and
             // the member must press query again to use the corrected code.
-            string tempG_Str = BarCodeHelper.EAN13_CRC_TEST(sptm);
-            if (tempG_Str != sptm)
+            string crc_sptm = BarCodeHelper.EAN13_CRC_TEST(sptm);
+            if (crc_sptm != sptm)
             {
-                MessageBox.Show("校验位错误，修正后的条码号为：" + tempG_Str);
-                this.materialSingleLineTextField1.Text = tempG_Str;
+                MessageBox.Show("校验位错误，修正后的条码号为：" + crc_sptm);
+                this.materialSingleLineTextField1.Text = crc_sptm;
                 return;
             }
             try
@@ -120,9 +120,9 @@ namespace SptmApp
                         this.firm_label.Text = model.ProductFirmName;
                         this.spec_label.Text = model.ProductSpecifications;
                         this.createbar();
-                        speech_sptm laytp = new speech_sptm();
+                        speech_sptm speech = new speech_sptm();
                         string msg = model.ProductName + "," + model.ProductPrice + "元";
-                        laytp.SpeechVideo_Read(1, 40, msg);
+                        speech.SpeechVideo_Read(1, 40, msg);
                     }
                     else
                     {
