@@ -225,46 +225,42 @@ namespace SptmApp
 
         private void pictureBox5_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = this.TT;
             if (Account.info.Points < 1000)
             {
-                tt.SetToolTip(this.pictureBox5, "青铜会员，当前积分：" + Account.info.Points.ToString());
+                this.TT.SetToolTip(this.pictureBox5, "青铜会员，当前积分：" + Account.info.Points.ToString());
             }
             if (Account.info.Points >= 1000 && Account.info.Points < 5000)
             {
-                tt.SetToolTip(this.pictureBox5, "白银会员，当前积分：" + Account.info.Points.ToString());
+                this.TT.SetToolTip(this.pictureBox5, "白银会员，当前积分：" + Account.info.Points.ToString());
             }
             if (Account.info.Points >= 5000 && Account.info.Points < 10000)
             {
-                tt.SetToolTip(this.pictureBox5, "黄金会员，当前积分：" + Account.info.Points.ToString());
+                this.TT.SetToolTip(this.pictureBox5, "黄金会员，当前积分：" + Account.info.Points.ToString());
             }
             if (Account.info.Points >= 10000)
             {
-                tt.SetToolTip(this.pictureBox5, "铂金会员，当前积分：" + Account.info.Points.ToString());
+                this.TT.SetToolTip(this.pictureBox5, "铂金会员，当前积分：" + Account.info.Points.ToString());
             }
         }
 
         private void pictureBox7_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = this.TT;
             if (Account.info.AccessTotalCount - Account.info.AccessUsedCount > 100)
             {
-                tt.SetToolTip(this.pictureBox7, "当前码币余量充足，您可放心使用");
+                this.TT.SetToolTip(this.pictureBox7, "当前码币余量充足，您可放心使用");
                 return;
             }
-            tt.SetToolTip(this.pictureBox7, "当前码币即将不足，为不影响您的正常使用，请尽快充值");
+            this.TT.SetToolTip(this.pictureBox7, "当前码币即将不足，为不影响您的正常使用，请尽快充值");
         }
 
         private void pictureBox6_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = this.TT;
-            tt.SetToolTip(this.pictureBox6, "会员充值：1元RMB=100个码币");
+            this.TT.SetToolTip(this.pictureBox6, "会员充值：1元RMB=100个码币");
         }
 
         private void pictureBox8_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = this.TT;
-            tt.SetToolTip(this.pictureBox8, "退出本软件");
+            this.TT.SetToolTip(this.pictureBox8, "退出本软件");
         }
 
         private void materialFlatButton5_Click(object sender, EventArgs e)
@@ -289,12 +285,12 @@ namespace SptmApp
             dialog.DefaultExt = "jpg";
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string path = dialog.FileName.ToString();
+                string path = dialog.FileName;
                 if (path != "" && path != null)
                 {
                     // The format comes from the text after the last dot. Only lowercase "jpg" and
                     // "png" are matched, and anything else, such as "PNG", is saved as JPEG.
-                    string fileType = path.Substring(path.LastIndexOf(".") + 1).ToString();
+                    string fileType = path.Substring(path.LastIndexOf(".") + 1);
                     ImageFormat imgformat = null;
                     if (fileType != "")
                     {
